@@ -1,0 +1,44 @@
+using UnityEngine;
+
+public class Window3 : MonoBehaviour {
+
+	public bool showMessage;
+	public GameObject player;
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+
+	void OnTriggerStay(Collider collider){
+
+		if (collider.gameObject == player) {
+
+				if (Input.GetKeyDown ("e")) { // or whatever key you are using
+
+					showMessage = true;
+
+				}
+		}
+	}
+
+	void OnTriggerExit(Collider collider){
+
+		if (collider.gameObject == player) {
+			showMessage = false;
+		}
+	}
+
+	void OnGUI(){
+
+		  if (showMessage) {
+
+		}
+	}
+	
+
+	void Main () {
+		
+		
+	}
+}
