@@ -32,7 +32,7 @@ public class Window3 : MonoBehaviour {
 	void OnGUI(){
 
 		  if (showMessage) {
-
+			GUI.Box(new Rect(Screen.width / 2 - 150, Screen.height / 2 - 50, 300, 100), guiText.text);
 		}
 	}
 	

@@ -104,6 +104,15 @@ public class JobTests
 	}
 
 	[Fact]
+	public void WalkUpMessageShowsOnEInTheTriggerUntilLeaving()
+	{
+		const string box = "box \"Mind the gap\" (250, 250, 300, 100)";
+		Assert.DoesNotContain(box, Run("text Sign=Mind the gap\nenter Sign\nshow\n", "Sign=Window3"));
+		Assert.Contains(box, Run("text Sign=Mind the gap\nenter Sign\nkey e\nshow\n", "Sign=Window3"));
+		Assert.DoesNotContain(box, Run("text Sign=Mind the gap\nenter Sign\nkey e\nleave Sign\nshow\n", "Sign=Window3"));
+	}
+
+	[Fact]
 	public void ResetViewPutsTheCameraBack()
 	{
 		var output = Run("axis Vertical 1\naxis Vertical 0\npress Home\nshow\n", "Main Camera=Move3D", "Home=reset_view");
