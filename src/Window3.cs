@@ -14,7 +14,7 @@ public class Window3 : MonoBehaviour {
 
 		if (collider.gameObject == player) {
 
-				if (Input.GetKeyDown ("e")) { // or whatever key you are using
+				if (Input.GetKey ("e")) { // or whatever key you are using
 
 					showMessage = true;
 

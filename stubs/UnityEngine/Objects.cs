@@ -67,7 +67,7 @@ namespace UnityEngine
 		public static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
 		public static readonly HashSet<string> keysDown = new HashSet<string>(); // this frame's
 		public static float GetAxis(string axisName) => axes.GetValueOrDefault(axisName);
-		public static bool GetKeyDown(string name) => keysDown.Contains(name);
+		public static bool GetKey(string name) => keysDown.Contains(name);
 	}
 
 	public static class Application
