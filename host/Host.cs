@@ -67,6 +67,7 @@ public static class Host
 					break;
 				case "enter":
 					standingIn.AddRange(Named(rest));
+					Send(Named(rest), "OnTriggerEnter", player);
 					break;
 				case "leave":
 					standingIn.RemoveAll(o => o.name == rest);
