@@ -1,4 +1,3 @@
-using System.Runtime.CompilerServices;
 using System;
 using UnityEngine;
 
@@ -11,9 +10,5 @@ public class CustomFlashLink
 	public static void openURLflash(string link)
 	{
 		Application.OpenURL(link);
-	}
-	
-	public CustomFlashLink()
-	{
 	}
 }
